@@ -345,7 +345,7 @@ public partial class ManageUpgadeBtn : MonoBehaviour
 			CounterCoin.Instance.SpendCoin (4200);
 			PlayerPrefs.SetInt ("iLevelStunNormalGun",4);
 			objGunTower.transform.Find ("MiniStun/BtnOk2 (3)").gameObject.SetActive (false);
-			objGunTower.transform.Find ("MiniStun/LevelUpGrade").GetComponent<Text> ().text = "Level 4/4 \n Chance +15%";
+			objGunTower.transform.Find ("MiniStun/LevelUpGrade").GetComponent<Text> ().text = "Level 4/4 \n Stun Chance +15%";
 			objGunTower.transform.Find ("MiniStun/Coins").gameObject.SetActive (false);
 			PlayerPrefs.Save ();
 		}

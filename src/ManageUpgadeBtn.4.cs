@@ -32,10 +32,10 @@ public partial class ManageUpgadeBtn : MonoBehaviour
 		}
 		//lv 1 
 		else if (PlayerPrefs.GetInt ("iLevelStunChanceCircle") == 1 && CounterCoin.iCoin > 900) {
-			// Same pattern one level up: 900 is spent and 2300 is shown as the next price.
+			// Same pattern one level up: 900 is spent and 2100 is shown as the next price.
 			CounterCoin.Instance.SpendCoin (900);
             PlayerPrefs.SetInt ("iLevelStunChanceCircle", 2);
-			objCircleTower.transform.Find ("StunChanceAoE/Coins/NumberCoin").GetComponent<Text> ().text = "2300";
+			objCircleTower.transform.Find ("StunChanceAoE/Coins/NumberCoin").GetComponent<Text> ().text = "2100";
 			objCircleTower.transform.Find ("StunChanceAoE/BtnOk2 (9)").gameObject.SetActive(false);
 			objCircleTower.transform.Find ("StunChanceAoE/LevelUpGrade").GetComponent<Text> ().text = "Level 3/4 \n Stun Chance +6%";
 			PlayerPrefs.Save ();
@@ -81,12 +81,12 @@ public partial class ManageUpgadeBtn : MonoBehaviour
 			objGoldTower.transform.Find("Increases Gold/LevelUpGrade").GetComponent<Text>().text = "Level 1/4 \n Gold +1";
 		}
 		else if(PlayerPrefs.GetInt("iLevelInCrGold") == 1){
-			objGoldTower.transform.Find("Increases Gold/Coins/NumberCoin").GetComponent<Text>().text = "2100";
+			objGoldTower.transform.Find("Increases Gold/Coins/NumberCoin").GetComponent<Text>().text = "2000";
 			objGoldTower.transform.Find("Increases Gold/LevelUpGrade").GetComponent<Text>().text = "Level 2/4 \n Gold +2";
 		}
 		else if(PlayerPrefs.GetInt("iLevelInCrGold") == 2){
 			objGoldTower.transform.Find("Increases Gold/Coins/NumberCoin").GetComponent<Text>().text = "3000";
-			objGoldTower.transform.Find("Increases Gold/LevelUpGrade").GetComponent<Text>().text = "Level 3/4 \n Gold +4";
+			objGoldTower.transform.Find("Increases Gold/LevelUpGrade").GetComponent<Text>().text = "Level 3/4 \n Gold +3";
 		}
 		else if(PlayerPrefs.GetInt("iLevelInCrGold") == 3){
 			objGoldTower.transform.Find("Increases Gold/Coins/NumberCoin").GetComponent<Text>().text = "4000";

@@ -32,7 +32,7 @@ public partial class ManageUpgadeBtn : MonoBehaviour
         else if (PlayerPrefs.GetInt("iLevelOneHitLaser") == 2)
         {
 
-            objLazerTower.transform.Find("Increases Range (1)/Coins/NumberCoin").GetComponent<Text>().text = "2600";
+            objLazerTower.transform.Find("Increases Range (1)/Coins/NumberCoin").GetComponent<Text>().text = "2800";
             objLazerTower.transform.Find("Increases Range (1)/LevelUpGrade").GetComponent<Text>().text = "Level 3/4 \n Chance +4.5%";
         }
         else if (PlayerPrefs.GetInt("iLevelOneHitLaser") == 3)
@@ -218,7 +218,7 @@ public partial class ManageUpgadeBtn : MonoBehaviour
         }
         else if (PlayerPrefs.GetInt("iLevelCritLazer") == 2)
         {
-            objLazerTower.transform.Find("*4 Critical/Coins/NumberCoin").GetComponent<Text>().text = "2200";
+            objLazerTower.transform.Find("*4 Critical/Coins/NumberCoin").GetComponent<Text>().text = "2300";
             objLazerTower.transform.Find("*4 Critical/LevelUpGrade").GetComponent<Text>().text = "Level 3/4 \n Critical Chance +6%";
         }
         else if (PlayerPrefs.GetInt("iLevelCritLazer") == 3)

@@ -164,6 +164,50 @@ public class ShopTests : GameTest
         Assert.Equal(4000, CounterCoin.iCoin);
     }
 
+    /// <summary>
+    /// The price that Init shows at a saved level is the one that the prompt tests there, and the
+    /// price and text that a purchase writes are those that Init shows for the new level on the
+    /// next start.
+    /// </summary>
+    [Theory]
+    [InlineData("ClickToUpgradeGold1", 0, "Increases Gold", "iLevelInCrGold", 1)]
+    [InlineData("ClickToUpgradeLazerGun3", 5, "*4 Critical", "iLevelCritLazer", 2)]
+    [InlineData("ClickToUpgradeLazerGun5", 5, "Increases Range (1)", "iLevelOneHitLaser", 2)]
+    [InlineData("ClickOkGold1", 0, "Increases Gold", "iLevelInCrGold", 1)]
+    [InlineData("ClickOkCircleGun4", 3, "StunChanceAoE", "iLevelStunChanceCircle", 1)]
+    [InlineData("ClickOkNormalGun4", 1, "MiniStun", "iLevelStunNormalGun", 3)]
+    public void ShownPriceAndTextAgreeWithThePromptAndThePurchase(string strHandler, int iPanel, string strNode, string strKey, int iLevel)
+    {
+        PlayerPrefs.SetInt("Lauched", 1);
+        PlayerPrefs.SetInt(strKey, iLevel);
+        PlayerPrefs.SetInt("iCoin", 10000);
+        Program.Load("HomeScene");
+        GameObject objNode = Find(Panels()[iPanel], strNode);
+
+        if (strHandler.StartsWith("ClickToUpgrade"))
+        {
+            // The host builds each node as Coins, LevelUpGrade, its OK button, its notice.
+            int iPrice = int.Parse(TextOf(objNode, "Coins/NumberCoin"));
+            CounterCoin.iCoin = iPrice;
+            Program.Click(strHandler);
+            Assert.False(objNode.transform.GetChild(2).gameObject.activeSelf);
+            Assert.True(objNode.transform.GetChild(3).gameObject.activeSelf);
+            CounterCoin.iCoin = iPrice + 1;
+            Program.Click(strHandler);
+            Assert.True(objNode.transform.GetChild(2).gameObject.activeSelf);
+        }
+        else
+        {
+            Program.Click(strHandler);
+            Assert.Equal(iLevel + 1, PlayerPrefs.GetInt(strKey));
+            string[] arrWritten = { TextOf(objNode, "Coins/NumberCoin"), TextOf(objNode, "LevelUpGrade") };
+            Relaunch();
+            Program.Load("HomeScene");
+            objNode = Find(Panels()[iPanel], strNode);
+            Assert.Equal(arrWritten, new[] { TextOf(objNode, "Coins/NumberCoin"), TextOf(objNode, "LevelUpGrade") });
+        }
+    }
+
     [Fact]
     public void SecondShopDestroysItselfAndLeavesTheFirst()
     {
