@@ -169,34 +169,42 @@ public partial class ManageUpgadeBtn : MonoBehaviour
             case "GoldTower":
                 objGoldTower.SetActive(true);
                 this.gameObject.transform.Find("GoldTower").GetComponent<Image>().color = new Color32(255, 255, 255, 255);
+                objContent.GetComponent<RectTransform>().sizeDelta = new Vector2(842f, 370f);
                 break;
             case "NomalGun":
                 objGunTower.SetActive(true);
                 this.gameObject.transform.Find("NomalGun").GetComponent<Image>().color = new Color32(255, 255, 255, 255);
+                objContent.GetComponent<RectTransform>().sizeDelta = new Vector2(1235f, 370f);
                 break;
             case "RocketGun":
                 objCanonTower.SetActive(true);
                 this.gameObject.transform.Find("RocketGun").GetComponent<Image>().color = new Color32(255, 255, 255, 255);
+                objContent.GetComponent<RectTransform>().sizeDelta = new Vector2(1235f, 370f);
                 break;
             case "CircleGun":
                 objCircleTower.SetActive(true);
                 this.gameObject.transform.Find("CircleGun").GetComponent<Image>().color = new Color32(255, 255, 255, 255);
+                objContent.GetComponent<RectTransform>().sizeDelta = new Vector2(1235f, 370f);
                 break;
             case "SlowGun":
                 objSlowTower.SetActive(true);
                 this.gameObject.transform.Find("SlowGun").GetComponent<Image>().color = new Color32(255, 255, 255, 255);
+                objContent.GetComponent<RectTransform>().sizeDelta = new Vector2(1235f, 370f);
                 break;
             case "LazerGun":
                 objLazerTower.SetActive(true);
                 this.gameObject.transform.Find("LazerGun").GetComponent<Image>().color = new Color32(255, 255, 255, 255);
+                objContent.GetComponent<RectTransform>().sizeDelta = new Vector2(1587f, 370f);
                 break;
             case "AutoBoom":
                 objAtomBomb.SetActive(true);
                 this.gameObject.transform.Find("AutoBoom").GetComponent<Image>().color = new Color32(255, 255, 255, 255);
+                objContent.GetComponent<RectTransform>().sizeDelta = new Vector2(755f, 370f);
                 break;
             default:
                 objGoldTower.SetActive(true);
                 this.gameObject.transform.Find("GoldTower").GetComponent<Image>().color = new Color32(255, 255, 255, 255);
+                objContent.GetComponent<RectTransform>().sizeDelta = new Vector2(842f, 370f);
                 break;
         }
 
